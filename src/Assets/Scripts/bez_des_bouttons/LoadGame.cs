@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LoadGame : MonoBehaviour
+{
+	public LoadGame()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		Application.LoadLevel("MainMenu");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LoadMain : MonoBehaviour
+{
+	public LoadMain()
+	{
+	}
+
+	public virtual void OnMouseDown()
+	{
+		Application.LoadLevel("WorldSelect");
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class MoveSpikesLeft : MonoBehaviour
+{
+	public MoveSpikesLeft()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if (Global.gamestarted == 1)
+		{
+			base.transform.Translate(-Vector3.right * Global.spikespeed * Time.deltaTime);
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

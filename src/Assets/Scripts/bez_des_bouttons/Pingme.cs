@@ -1,0 +1,26 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Pingme : MonoBehaviour
+{
+	public int once;
+
+	public Pingme()
+	{
+	}
+
+	public virtual void OnTriggerEnter(Collider thing)
+	{
+		if (thing.tag == "Dragon" && once == 0)
+		{
+			base.audio.Play();
+			Global.pipescore++;
+			once = 1;
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

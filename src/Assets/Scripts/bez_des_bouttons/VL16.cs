@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class VL16 : MonoBehaviour
+{
+	public tk2dSpriteAnimator Levelbutton;
+
+	public VL16()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if (Global.volcanoworld >= 16)
+		{
+			this.Levelbutton.Play("16");
+		}
+	}
+
+	public virtual void OnMouseDown()
+	{
+		if (Global.volcanoworld >= 16)
+		{
+			Application.LoadLevel("Vlevel16");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class VL21 : MonoBehaviour
+{
+	public tk2dSpriteAnimator Levelbutton;
+
+	public VL21()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if (Global.volcanoworld >= 21)
+		{
+			this.Levelbutton.Play("21");
+		}
+	}
+
+	public virtual void OnMouseDown()
+	{
+		if (Global.volcanoworld >= 21)
+		{
+			Application.LoadLevel("Vlevel21");
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

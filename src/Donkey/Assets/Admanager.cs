@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class Admanager : MonoBehaviour {
+public int showme;
+void Start () {
+if(Global.adcounter<=2)Global.adcounter++;
+}
+
+
+void Update () {
+showme = Global.adcounter;
+
+if(Global.adcounter==2)
+{
+var playerclone = Instantiate(Resources.Load("Sprites/Fullad",typeof(GameObject)))as GameObject;
+Global.adcounter=0;
+}
+}
+}

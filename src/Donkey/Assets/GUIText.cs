@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GUIText : MonoBehaviour {
+void Update () {
+guiText.text = Global.pipescore.ToString();
+}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MainMenu : MonoBehaviour {
+
+void OnMouseDown () {
+Application.LoadLevel("VolcanoSelect");
+}
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class RestartScene : MonoBehaviour {
+
+void Awake () {
+if(Global.adcounter<=7)Global.adcounter++;
+}
+
+void OnMouseDown () {
+Application.LoadLevel(Application.loadedLevel);
+}
+void Update () {
+
+if(Global.adcounter==7)
+{
+var playerclone = Instantiate(Resources.Load("Sprites/Fullad",typeof(GameObject)))as GameObject;
+Global.adcounter=0;
+}
+}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class VolcMenu : MonoBehaviour {
+
+void OnMouseDown () {
+Application.LoadLevel("VolcanoSelect");
+}
+}

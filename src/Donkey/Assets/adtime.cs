@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class adtime : MonoBehaviour {
+void Start () {
+InvokeRepeating("YourFunctionName", 30.0f, 180.0f);
+}
+
+void YourFunctionName()
+{
+var playerclone = Instantiate(Resources.Load("Sprites/fullad",typeof(GameObject)))as GameObject;
+}
+}
