@@ -63,11 +63,11 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
-		public const float Deg2Rad = (float)(Math.PI / 180);
+		internal const float Deg2Rad = (float)(Math.PI / 180);
 
-		public static float Sin(float f) { return (float)Math.Sin(f); }
-		public static float Cos(float f) { return (float)Math.Cos(f); }
-		public static float Clamp01(float t) { return t < 0 ? 0 : t > 1 ? 1 : t; }
+		internal static float Sin(float f) { return (float)Math.Sin(f); }
+		internal static float Cos(float f) { return (float)Math.Cos(f); }
+		internal static float Clamp01(float t) { return t < 0 ? 0 : t > 1 ? 1 : t; }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 
 		// A critically damped spring that reaches target in about smoothTime seconds.
