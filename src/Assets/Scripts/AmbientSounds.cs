@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class AmbientSounds : MonoBehaviour
 {
-	public AmbientSounds()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		UnityEngine.Object.DontDestroyOnLoad(base.transform.gameObject);

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LoadClassic : MonoBehaviour
 {
-	public LoadClassic()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		Application.LoadLevel("ClassicMode");

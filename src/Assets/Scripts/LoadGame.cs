@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LoadGame : MonoBehaviour
 {
-	public LoadGame()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		Application.LoadLevel("MainMenu");

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LoadMain : MonoBehaviour
 {
-	public LoadMain()
-	{
-	}
-
 	public virtual void OnMouseDown()
 	{
 		Application.LoadLevel("WorldSelect");

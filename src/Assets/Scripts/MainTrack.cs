@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class MainTrack : MonoBehaviour
 {
-	public MainTrack()
-	{
-	}
-
 	public virtual void Awake()
 	{
 		if (GameObject.FindGameObjectsWithTag("Music").Length > 1)

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class MoveSpikesLeft : MonoBehaviour
 {
-	public MoveSpikesLeft()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.gamestarted == 1)

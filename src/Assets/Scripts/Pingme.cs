@@ -6,10 +6,6 @@ public class Pingme : MonoBehaviour
 {
 	public int once;
 
-	public Pingme()
-	{
-	}
-
 	public virtual void OnTriggerEnter(Collider thing)
 	{
 		if (thing.tag == "Dragon" && once == 0)

@@ -6,16 +6,11 @@ public class SmoothFollow2D : MonoBehaviour
 {
 	public Transform target;
 
-	public float smoothTime;
+	public float smoothTime = 0.3f;
 
 	private Transform thisTransform;
 
 	private Vector2 velocity;
-
-	public SmoothFollow2D()
-	{
-		this.smoothTime = 0.3f;
-	}
 
 	public virtual void Start()
 	{

@@ -6,10 +6,6 @@ public class VL16 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL16()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 16)

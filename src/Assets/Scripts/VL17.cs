@@ -6,10 +6,6 @@ public class VL17 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL17()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 17)

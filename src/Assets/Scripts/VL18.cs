@@ -6,10 +6,6 @@ public class VL18 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL18()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 18)

@@ -6,10 +6,6 @@ public class VL19 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL19()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 19)

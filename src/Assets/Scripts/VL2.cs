@@ -6,10 +6,6 @@ public class VL2 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL2()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 2)

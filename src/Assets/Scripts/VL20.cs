@@ -6,10 +6,6 @@ public class VL20 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL20()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 20)

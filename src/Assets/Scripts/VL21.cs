@@ -6,10 +6,6 @@ public class VL21 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL21()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 21)

@@ -6,10 +6,6 @@ public class VL22 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL22()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 22)

@@ -6,10 +6,6 @@ public class VL23 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL23()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 23)

@@ -6,10 +6,6 @@ public class VL24 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL24()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 24)

@@ -6,10 +6,6 @@ public class VL25 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL25()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 25)

@@ -6,10 +6,6 @@ public class VL3 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL3()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 3)

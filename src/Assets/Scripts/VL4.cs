@@ -6,10 +6,6 @@ public class VL4 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL4()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 4)

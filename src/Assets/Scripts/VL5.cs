@@ -6,10 +6,6 @@ public class VL5 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL5()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 5)

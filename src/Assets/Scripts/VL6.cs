@@ -6,10 +6,6 @@ public class VL6 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL6()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 6)

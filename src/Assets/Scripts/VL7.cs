@@ -6,10 +6,6 @@ public class VL7 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL7()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 7)

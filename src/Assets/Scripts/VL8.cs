@@ -6,10 +6,6 @@ public class VL8 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL8()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 8)

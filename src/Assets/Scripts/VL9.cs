@@ -6,10 +6,6 @@ public class VL9 : MonoBehaviour
 {
 	public tk2dSpriteAnimator Levelbutton;
 
-	public VL9()
-	{
-	}
-
 	public virtual void Update()
 	{
 		if (Global.volcanoworld >= 9)
