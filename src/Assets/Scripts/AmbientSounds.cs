@@ -17,8 +17,4 @@ public class AmbientSounds : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

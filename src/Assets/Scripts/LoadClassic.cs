@@ -8,8 +8,4 @@ public class LoadClassic : MonoBehaviour
 	{
 		Application.LoadLevel("ClassicMode");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -8,8 +8,4 @@ public class LoadGame : MonoBehaviour
 	{
 		Application.LoadLevel("MainMenu");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

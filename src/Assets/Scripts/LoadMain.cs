@@ -8,8 +8,4 @@ public class LoadMain : MonoBehaviour
 	{
 		Application.LoadLevel("WorldSelect");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

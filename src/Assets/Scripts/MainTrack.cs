@@ -21,8 +21,4 @@ public class MainTrack : MonoBehaviour
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -11,8 +11,4 @@ public class MoveSpikesLeft : MonoBehaviour
 			base.transform.Translate(-Vector3.right * Global.spikespeed * Time.deltaTime);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -15,8 +15,4 @@ public class Pingme : MonoBehaviour
 			once = 1;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

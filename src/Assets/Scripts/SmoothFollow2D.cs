@@ -28,8 +28,4 @@ public class SmoothFollow2D : MonoBehaviour
 		vector.y = num;
 		this.thisTransform.position = vector;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

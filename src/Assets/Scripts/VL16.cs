@@ -21,8 +21,4 @@ public class VL16 : MonoBehaviour
 			Application.LoadLevel("Vlevel16");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

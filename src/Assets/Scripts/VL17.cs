@@ -21,8 +21,4 @@ public class VL17 : MonoBehaviour
 			Application.LoadLevel("Vlevel17");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

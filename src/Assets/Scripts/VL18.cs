@@ -21,8 +21,4 @@ public class VL18 : MonoBehaviour
 			Application.LoadLevel("Vlevel18");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

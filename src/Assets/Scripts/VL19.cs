@@ -21,8 +21,4 @@ public class VL19 : MonoBehaviour
 			Application.LoadLevel("Vlevel19");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

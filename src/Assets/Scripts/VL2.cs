@@ -21,8 +21,4 @@ public class VL2 : MonoBehaviour
 			Application.LoadLevel("Vlevel2");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -21,8 +21,4 @@ public class VL20 : MonoBehaviour
 			Application.LoadLevel("Vlevel20");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

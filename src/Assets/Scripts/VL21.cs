@@ -21,8 +21,4 @@ public class VL21 : MonoBehaviour
 			Application.LoadLevel("Vlevel21");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

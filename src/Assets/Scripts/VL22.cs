@@ -21,8 +21,4 @@ public class VL22 : MonoBehaviour
 			Application.LoadLevel("Vlevel22");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -21,8 +21,4 @@ public class VL23 : MonoBehaviour
 			Application.LoadLevel("Vlevel23");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -21,8 +21,4 @@ public class VL24 : MonoBehaviour
 			Application.LoadLevel("Vlevel24");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

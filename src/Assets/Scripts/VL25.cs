@@ -21,8 +21,4 @@ public class VL25 : MonoBehaviour
 			Application.LoadLevel("Vlevel25");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -21,8 +21,4 @@ public class VL3 : MonoBehaviour
 			Application.LoadLevel("Vlevel3");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

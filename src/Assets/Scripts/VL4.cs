@@ -21,8 +21,4 @@ public class VL4 : MonoBehaviour
 			Application.LoadLevel("Vlevel4");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

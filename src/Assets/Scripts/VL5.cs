@@ -21,8 +21,4 @@ public class VL5 : MonoBehaviour
 			Application.LoadLevel("Vlevel5");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

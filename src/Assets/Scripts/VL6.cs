@@ -21,8 +21,4 @@ public class VL6 : MonoBehaviour
 			Application.LoadLevel("Vlevel6");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

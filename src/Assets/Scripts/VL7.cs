@@ -21,8 +21,4 @@ public class VL7 : MonoBehaviour
 			Application.LoadLevel("Vlevel7");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -21,8 +21,4 @@ public class VL8 : MonoBehaviour
 			Application.LoadLevel("Vlevel8");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

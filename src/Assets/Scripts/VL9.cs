@@ -21,8 +21,4 @@ public class VL9 : MonoBehaviour
 			Application.LoadLevel("Vlevel9");
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

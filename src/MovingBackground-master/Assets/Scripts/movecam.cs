@@ -12,6 +12,4 @@ public class movecam : UnityEngine.MonoBehaviour
             transform.Translate(-Vector3.left * Global.dragonspeed * Time.deltaTime);
 
     }
-
-    public void Main() { }
 }
