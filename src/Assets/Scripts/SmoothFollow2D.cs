@@ -19,13 +19,11 @@ public class SmoothFollow2D : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = Mathf.SmoothDamp(this.thisTransform.position.x, this.target.position.x, ref this.velocity.x, this.smoothTime);
-		Vector3 vector = this.thisTransform.position;
-		vector.x = num;
-		this.thisTransform.position = vector;
-		num = Mathf.SmoothDamp(this.thisTransform.position.y, this.target.position.y, ref this.velocity.y, this.smoothTime);
-		vector = this.thisTransform.position;
-		vector.y = num;
-		this.thisTransform.position = vector;
+		Vector3 position = this.thisTransform.position;
+		position.x = Mathf.SmoothDamp(position.x, this.target.position.x, ref this.velocity.x, this.smoothTime);
+		this.thisTransform.position = position;
+		position = this.thisTransform.position;
+		position.y = Mathf.SmoothDamp(position.y, this.target.position.y, ref this.velocity.y, this.smoothTime);
+		this.thisTransform.position = position;
 	}
 }
