@@ -12,7 +12,7 @@ showme = Global.adcounter;
 
 if(Global.adcounter==2)
 {
-var playerclone = Instantiate(Resources.Load("Sprites/Fullad",typeof(GameObject)))as GameObject;
+Instantiate(Resources.Load("Sprites/Fullad",typeof(GameObject)));
 Global.adcounter=0;
 }
 }

@@ -13,7 +13,7 @@ public class DragonFlying : MonoBehaviour {
     }
 	void OnMouseDown()
 		{
-		if(Global.gamestarted==0){Global.gamestarted=1; if(Application.loadedLevelName=="ClassicMode"){var pipespawner=Instantiate(Resources.Load("Sprites/Pipes/PipeSpawner",typeof(GameObject)))as GameObject;}}
+		if(Global.gamestarted==0){Global.gamestarted=1; if(Application.loadedLevelName=="ClassicMode"){Instantiate(Resources.Load("Sprites/Pipes/PipeSpawner",typeof(GameObject)));}}
 		if(Global.gamestarted==1&&Global.finished==0&&Global.die==0)
         {Global.flapsound=1;rotate.z = 25;myBird.velocity = new Vector2(0, 8);}
         }
@@ -37,7 +37,7 @@ public int velo;
 	{
 	if(spawnonce==0)
 	{
-	var flash=Instantiate(Resources.Load("Sprites/Flash",typeof(GameObject)),GameObject.Find("Flasher").transform.position,Quaternion.identity)as GameObject;
+	Instantiate(Resources.Load("Sprites/Flash",typeof(GameObject)),GameObject.Find("Flasher").transform.position,Quaternion.identity);
 	spawnonce=1;
 	StartCoroutine(levelfailed());
 	}
@@ -47,9 +47,8 @@ public int velo;
 	
 		if(Global.finished==1)
 		{
-		int hello=0;
 		Quaternion temprot =myBird.transform.rotation;
-		temprot.z = hello ;
+		temprot.z = 0;
 		myBird.transform.rotation=temprot;
 		levelpassed();
 		}
@@ -62,7 +61,7 @@ public int velo;
 			if(levelcheckonce==0)
 			{
         yield return new WaitForSeconds(0.5f);
-        GameObject flailed = Instantiate(Resources.Load("Sprites/LevelFailed", typeof(GameObject)), GameObject.Find("SpawnMessage").transform.position, Quaternion.identity) as GameObject;
+        Instantiate(Resources.Load("Sprites/LevelFailed", typeof(GameObject)), GameObject.Find("SpawnMessage").transform.position, Quaternion.identity);
 		levelcheckonce=1;
 			}
         }
@@ -71,7 +70,7 @@ public int velo;
 		if(levelcheckonce==0)
 		{
 		levelcheckonce=1;
-        var flailed = Instantiate(Resources.Load("Sprites/LevelComplete",typeof(GameObject)),GameObject.Find("SpawnMessage").transform.position,Quaternion.identity)as GameObject;
+        Instantiate(Resources.Load("Sprites/LevelComplete",typeof(GameObject)),GameObject.Find("SpawnMessage").transform.position,Quaternion.identity);
 		}
         }
     }

@@ -11,7 +11,7 @@ void Update () {
 
 if(Global.adcounter==7)
 {
-var playerclone = Instantiate(Resources.Load("Sprites/Fullad",typeof(GameObject)))as GameObject;
+Instantiate(Resources.Load("Sprites/Fullad",typeof(GameObject)));
 Global.adcounter=0;
 }
 }

@@ -6,10 +6,10 @@ public int stopper;
 void LaunchProjectile () {
 int pipegen; 
 pipegen=Random.Range(1,5);
-if(pipegen==1){var pipe1=Instantiate(Resources.Load("Sprites/Pipes/Pipe1",typeof(GameObject)))as GameObject; pipegen=8;}
-if(pipegen==2){var pipe2=Instantiate(Resources.Load("Sprites/Pipes/Pipe2",typeof(GameObject))) as GameObject; pipegen=8;}
-if(pipegen==3){var pipe3=Instantiate(Resources.Load("Sprites/Pipes/Pipe3",typeof(GameObject))) as GameObject; pipegen=8;}
-if(pipegen==4){var pipe4=Instantiate(Resources.Load("Sprites/Pipes/Pipe4",typeof(GameObject))) as GameObject; pipegen=8;}
+if(pipegen==1){Instantiate(Resources.Load("Sprites/Pipes/Pipe1",typeof(GameObject))); pipegen=8;}
+if(pipegen==2){Instantiate(Resources.Load("Sprites/Pipes/Pipe2",typeof(GameObject))); pipegen=8;}
+if(pipegen==3){Instantiate(Resources.Load("Sprites/Pipes/Pipe3",typeof(GameObject))); pipegen=8;}
+if(pipegen==4){Instantiate(Resources.Load("Sprites/Pipes/Pipe4",typeof(GameObject))); pipegen=8;}
 }
 void Main () {
 

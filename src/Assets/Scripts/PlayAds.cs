@@ -8,6 +8,6 @@ InvokeRepeating("YourFunctionName", 24.0f, 50.0f);
 }
 void YourFunctionName()
 {
-var playerclone = Instantiate(Resources.Load("Sprites/fullad",typeof(GameObject)))as GameObject;
+Instantiate(Resources.Load("Sprites/fullad",typeof(GameObject)));
 }
 }

@@ -7,6 +7,6 @@ InvokeRepeating("YourFunctionName", 30.0f, 180.0f);
 
 void YourFunctionName()
 {
-var playerclone = Instantiate(Resources.Load("Sprites/fullad",typeof(GameObject)))as GameObject;
+Instantiate(Resources.Load("Sprites/fullad",typeof(GameObject)));
 }
 }
