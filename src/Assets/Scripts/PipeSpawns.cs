@@ -3,7 +3,7 @@ using UnityEngine;
 public class PipeSpawns : MonoBehaviour {
 public int stopper;
 
-void LaunchProjectile () {
+void SpawnPipe () {
 int pipegen; 
 pipegen=Random.Range(1,5);
 if(pipegen==1){Instantiate(Resources.Load("Sprites/Pipes/Pipe1",typeof(GameObject))); pipegen=8;}
@@ -13,5 +13,5 @@ if(pipegen==4){Instantiate(Resources.Load("Sprites/Pipes/Pipe4",typeof(GameObjec
 }
 void Main () {
 
-InvokeRepeating("LaunchProjectile", 0.1f, 1.5f);}
+InvokeRepeating("SpawnPipe", 0.1f, 1.5f);}
 }

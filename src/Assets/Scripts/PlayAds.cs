@@ -4,9 +4,9 @@ public class PlayAds : MonoBehaviour {
 // Use this for initialization
 void Start () {
 DontDestroyOnLoad(transform.gameObject);
-InvokeRepeating("YourFunctionName", 24.0f, 50.0f);
+InvokeRepeating("ShowAd", 24.0f, 50.0f);
 }
-void YourFunctionName()
+void ShowAd()
 {
 Instantiate(Resources.Load("Sprites/fullad",typeof(GameObject)));
 }

@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class adtime : MonoBehaviour {
 void Start () {
-InvokeRepeating("YourFunctionName", 30.0f, 180.0f);
+InvokeRepeating("ShowAd", 30.0f, 180.0f);
 }
 
-void YourFunctionName()
+void ShowAd()
 {
 Instantiate(Resources.Load("Sprites/fullad",typeof(GameObject)));
 }
