@@ -21,8 +21,6 @@ public class SmoothFollow2D : MonoBehaviour
 	{
 		Vector3 position = this.thisTransform.position;
 		position.x = Mathf.SmoothDamp(position.x, this.target.position.x, ref this.velocity.x, this.smoothTime);
-		this.thisTransform.position = position;
-		position = this.thisTransform.position;
 		position.y = Mathf.SmoothDamp(position.y, this.target.position.y, ref this.velocity.y, this.smoothTime);
 		this.thisTransform.position = position;
 	}
